@@ -1,0 +1,110 @@
+using System;
+using System.Data;
+
+using System.ComponentModel;
+
+using IndicatorAnalysis.Indicators;
+
+namespace BasicIndicators
+{
+    /// <summary>
+    /// Momentum is the plain price difference between the close and the close a fixed number of
+    /// rows earlier. The result is not drawn on the price graph.
+    /// </summary>
+    public class Mumentum : IIndicator
+    {
+        private string mDisplayName = "Mumentum";
+        private int mNumOfDays = 3;
+
+        #region IIndicator Members
+
+        [Category("Indicator parameters")]
+        [DisplayName("Number of days")]
+        [Description("Please choose number of days to calculate the mumentum")]
+        public int NumOfDays
+        {
+            get { return mNumOfDays; }
+            set { mNumOfDays = value; }
+        }
+
+        [Browsable(false)]
+        public string DisplayName
+        {
+            get { return mDisplayName; }
+        }
+
+        [Browsable(false)]
+        public bool IsDrawnOnGraph
+        {
+            get { return false; }
+        }
+
+        [Browsable(false)]
+        public string Name
+        {
+            get { return "Mumentum indicator"; }
+        }
+
+        /// <summary>
+        /// Only element 0 is used, and it holds the day count as an int string. Any failure, such
+        /// as a null array, an empty array or a non-numeric value, is rethrown as
+        /// ArgumentException.
+        /// </summary>
+        [Browsable(false)]
+        public string[] AllParameters
+        {
+            get
+            {
+                string[] res = new string[1];
+                res[0] = mNumOfDays.ToString();
+                return res;
+            }
+            set
+            {
+                try
+                {
+                    mNumOfDays = int.Parse(value[0]);
+                }
+                catch
+                {
+                    throw new ArgumentException("Invalid arguments for indicator");
+                }
+            }
+        }
+        #endregion
+
+        #region IIndicator Members
+
+        public DataTable ExecuteIndicator(DataTable data)
+        {
+            int numOfD = mNumOfDays;
+            // creating a new table to present the result of this indicator
+            DataTable dt = new DataTable("Mumentum");
+            dt.Columns.Add("Date", typeof(DateTime));
+            dt.Columns.Add("Result", typeof(double));
+
+            // The first numOfD rows have no earlier row to compare with, so they produce no
+            // output. The result is empty when there are numOfD rows or fewer.
+            for (int i = numOfD; i < data.Rows.Count; i++)
+            {
+                // result = today's price - price "numOfDays" back
+                double todayPrice = (double)data.Rows[i][(int)StockColumn.Close];
+                double daysBackPrice = (double)data.Rows[i - numOfD][(int)StockColumn.Close];
+                // Example: a close of 105 against 100 three rows back gives 5. Falls give negative
+                // values.
+                double result = todayPrice - daysBackPrice;
+
+                //adding the date and this calculation's result to the new result table
+                dt.Rows.Add(new object[] { data.Rows[i][0], result });
+            }
+
+            return dt;
+        }
+        #endregion
+
+        public override string ToString()
+        {
+            return string.Format("{0} {1} days back", Name, NumOfDays);
+        }
+    }
+}
