@@ -377,7 +377,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			// Required for Windows Form Designer support
 			//
 			InitializeComponent();
-            mGraphType = GraphType.Candlestick;
+            mGraphType = GraphType.Candles;
             // MinValue as the start date with the current time as the end covers all the data when
             // date limits apply.
             mFromDate = DateTime.MinValue;
@@ -410,7 +410,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                 // 2 pixels wide; DeselectLine uses the same style.
                 LineObj line = new LineObj(this.mLineDrawColor, this.mStartPoint.X, mStartPoint.Y, this.mEndPoint.X, this.mEndPoint.Y);
                 line.IsClippedToChartRect = true;
-                line.PenWidth = 2.0F;
+                line.Line.Width = 2.0F;
                 this.Graph.GraphObjList.Add(line);
 
             }
@@ -454,7 +454,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                     this.mStartDragPair = curve.Points[this.mDragIndex];
 					
                     // Save the initial location for the drag operation
-                    this.Graph.ReverseTransform(mousePoint, out this.mStartX, out this.mStartY, out y);
+                    this.Graph.ReverseTransform(mousePoint, out this.mStartX, out this.mStartY);
 
                     this.mIsDrawing = true;
                 }
@@ -497,7 +497,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                 (float)this.mEditedLineCurve.Points[0].X, (float)this.mEditedLineCurve.Points[0].Y,
                 (float)this.mEditedLineCurve.Points[1].X, (float)this.mEditedLineCurve.Points[1].Y);
             lineObj.IsClippedToChartRect = true;
-            lineObj.PenWidth = 2.0F;
+            lineObj.Line.Width = 2.0F;
             this.Graph.GraphObjList.Add(lineObj);
             this.Graph.CurveList.Remove(this.mEditedLineCurve);
         }
@@ -511,7 +511,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
             PointF p0 = new PointF((float)point.X, (float)point.Y);
             double x, y, y2;
             // The second Y value (Y2 axis) is ignored; lines always use the primary Y axis.
-            this.Graph.ReverseTransform(p0, out x, out y, out y2);
+            this.Graph.ReverseTransform(p0, out x, out y);
             return new PointF((float)x, (float)y);            
         }
         /// <summary>
@@ -575,7 +575,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                     double y2;
 
 					// Convert the current screen point to actual user scale units
-                    this.Graph.ReverseTransform( tmpTransformedPoint, out newX, out newY, out y2 );
+                    this.Graph.ReverseTransform( tmpTransformedPoint, out newX, out newY );
 					
 					// Get the new X and Y values for the point
 					PointPair dragPair = new PointPair( mStartDragPair.X + newX - mStartX, 

@@ -8,6 +8,7 @@ using IndicatorAnalysisHelper;
 using ZedGraph;
 using IndicatorAnalysis.Indicators;
 using IndicatorAnalysis.IndicatorAnalysisHelper;
+using IndicatorAnalysis.IndicatorDataCalculation;
 using System.IO;
 
 namespace IndicatorAnalysis.IndicatorAnalysisApp
@@ -237,13 +238,13 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 		{
 			// The later checks win. If none of the chart radio buttons is checked, the result is a
 			// candle chart.
-			GraphType gType = GraphType.CandleChart;
+			GraphType gType = GraphType.Candles;
 			if (HiLowChart)
-				gType = GraphType.HighLowCloseChart;
+				gType = GraphType.HighLow;
 			if (CandlesChart)
-				gType = GraphType.CandleChart;
+				gType = GraphType.Candles;
 			if (LineChart)
-				gType = GraphType.CloseChart;
+				gType = GraphType.Line;
 
 			// The warning only appears when more than one stock is selected and the option in
 			// OptionsForm allows it. Cancel renders nothing at all.
@@ -384,7 +385,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			MdiOpenedGraphDt.Columns.Add(col);
 
 			col = new DataColumn("GraphType", typeof(GraphType));
-			col.DefaultValue = GraphType.HighLowCloseChart;
+			col.DefaultValue = GraphType.HighLow;
 			col.AllowDBNull = false;
 			MdiOpenedGraphDt.Columns.Add(col);
 
@@ -779,15 +780,15 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			// check graph type
 			switch (activeStockChild.StockGraphType)
 			{
-				case GraphType.CandleChart:
+				case GraphType.Candles:
 					radioButtonCandleChart.Checked = true;
 					break;
 
-				case GraphType.HighLowCloseChart:
+				case GraphType.HighLow:
 					radioButtonHiLow.Checked = true;
 					break;
 
-				case GraphType.CloseChart:
+				case GraphType.Line:
 					radioButtonLine.Checked = true;
 					break;
 			}
@@ -899,11 +900,11 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			
 			// Here the precedence differs from RenderSelectedStocks: candle is checked before
 			// line, and hi-low is the fallback.
-			GraphType gType = GraphType.HighLowCloseChart;
+			GraphType gType = GraphType.HighLow;
 			if (mCandlesChart)
-				gType = GraphType.CandleChart;
+				gType = GraphType.Candles;
 			else if (mLineChart)
-				gType = GraphType.CloseChart;
+				gType = GraphType.Line;
 
 			child.StockGraphType = gType;
 			child.FromDate = FromDate;

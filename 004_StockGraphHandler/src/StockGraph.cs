@@ -12,6 +12,7 @@ using IndicatorAnalysis;
 
 namespace StockGraphHandler
 {
+    using IndicatorAnalysisHelper = IndicatorAnalysis.IndicatorAnalysisHelper;
     /// <summary>
     /// Draws price history into the ZedGraphControl in GraphObj. Every price table is read by
     /// position: column 0 date, 1 open, 2 high, 3 low, 4 close, 5 volume.
@@ -68,15 +69,15 @@ namespace StockGraphHandler
             // no price curve but still gets volume and a refresh.
             switch (graphType)
             {
-                case IndicatorAnalysisHelper.GraphType.HiLowClose:
+                case IndicatorAnalysisHelper.GraphType.HighLow:
                     this.CreateHiLowCloseChart(stockTable);
                     break;
 
-                case IndicatorAnalysisHelper.GraphType.Candlestick:
+                case IndicatorAnalysisHelper.GraphType.Candles:
                     this.createCandleStockGraph(stockTable);
                     break;
 
-                case IndicatorAnalysisHelper.GraphType.Smooth:
+                case IndicatorAnalysisHelper.GraphType.Line:
                     this.CreateSmoothChart(stockTable);
                     break;
             }

@@ -224,15 +224,15 @@ namespace IndicatorAnalysis.DataDownloader
             }
 
             // A failed download leaves the symbol out of the cache; the event below reports
-            // DataNotFound for it.
+            // DownloadFailed for it.
             if (stockData != null)
                 mAllStockData.Add(symbol, stockData);
             if (StockDownloadDone != null)
             {
                 if (stockData != null)
-                    StockDownloadDone(this, new EventArgsDataDownloader(symbol, DataDownloaderEventType.DataDownloaded));
+                    StockDownloadDone(this, new EventArgsDataDownloader(symbol, DataDownloaderEventType.DoneDownloadSingleStock));
                 else
-                    StockDownloadDone(this, new EventArgsDataDownloader(symbol, DataDownloaderEventType.DataNotFound));
+                    StockDownloadDone(this, new EventArgsDataDownloader(symbol, DataDownloaderEventType.DownloadFailed));
             }
             return stockData;
         }
@@ -248,12 +248,12 @@ namespace IndicatorAnalysis.DataDownloader
             {
                 AddStockData(symbol);   
                 // Abort only sets this flag, so it takes effect after the current symbol finishes;
-                // an aborted run never raises DownloadCompleted.
+                // an aborted run never raises DoneDownloadAllStocks.
                 if (!mIsRunning)
                     return;
             }
             if (StockDownloadDone != null)
-                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DownloadCompleted));
+                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneDownloadAllStocks));
         }
 
         /// <summary>
@@ -299,7 +299,7 @@ namespace IndicatorAnalysis.DataDownloader
             catch
             {
                 if (StockDownloadDone != null)
-                    StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DataNotFound));
+                    StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DownloadFailed));
                 return null;
             }
 
@@ -342,7 +342,7 @@ namespace IndicatorAnalysis.DataDownloader
             mSymbolsFileDS.WriteXml(mSymbolListXMLFileName, XmlWriteMode.WriteSchema);
 
             if (StockDownloadDone != null)
-                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.SymbolsFileDownloaded));
+                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneNewSymbolFile));
             Logger.AddToLog(DataDownloaderString, "Got new symbols file");
             return mSymbolsFileDS;
         }
@@ -375,10 +375,10 @@ namespace IndicatorAnalysis.DataDownloader
             {
                 WriteCSV(kvp.Value.StockDataRegular, targetDirectory);
                 if (StockDownloadDone != null)
-                    StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.FileExported));
+                    StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneExportSingleStock));
             }
             if (StockDownloadDone != null)
-                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.ExportCompleted));
+                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneExportAllStocks));
         }
 
         /// <summary>
@@ -411,11 +411,11 @@ namespace IndicatorAnalysis.DataDownloader
                     // overwrite the same CSV.
                     WriteCSV(dt, targetDirectory);
                     if (StockDownloadDone != null)
-                        StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.FileExported));
+                        StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneExportSingleStock));
                 }
             }
             if (StockDownloadDone != null)
-                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.ExportCompleted));
+                StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneExportAllStocks));
         }
 
         /// <summary>
