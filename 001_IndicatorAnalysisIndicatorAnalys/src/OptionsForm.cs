@@ -507,6 +507,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 				return;
 
 			LoadDataFromVarsToForm();
+			LoadDataFromVarsToDataDownloader();
 		}
 
 		#region Helper functions

@@ -880,15 +880,20 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                 }
                 else
                 { 
-                    // Pane 0 is the main price pane and is skipped.
+                    // Pane 0 is the main price pane and is skipped. An indicator with no pane yet,
+                    // as after opening a saved workspace, gets a new one.
+                    bool hasPane = false;
                     for (int i=1;i<this.zedGraphControl.MasterPane.PaneList.Count;i++)
                     {
                         if (this.zedGraphControl.MasterPane.PaneList[i].Title.Text == ind.ToString())
                         {
                             this.zedGraphControl.MasterPane[i].CurveList.Clear();
                             this.RenderIndicator(ind, i);
+                            hasPane = true;
                         }
                     }
+                    if (!hasPane)
+                        this.RenderIndicator(ind, 0);
                 }
  
             }

@@ -610,6 +610,8 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 
         private StockData GetStock(string stockName)
         {
+            if (Stocks == null)
+                return null;
             foreach (StockData st in Stocks)
             {
                 if (st.Symbol == stockName)

@@ -373,7 +373,7 @@ namespace IndicatorAnalysis.DataDownloader
         {
             foreach (KeyValuePair<string, StockData> kvp in mAllStockData)
             {
-                WriteCSV(kvp.Value.StockDataRegular, targetDirectory);
+                WriteCSV(kvp.Value.StockDataRegular, kvp.Key, targetDirectory);
                 if (StockDownloadDone != null)
                     StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneExportSingleStock));
             }
@@ -398,7 +398,7 @@ namespace IndicatorAnalysis.DataDownloader
                 success = true;
                 try
                 {
-                    dt.ReadXml(fileName);
+                    dt = new StockData(fileName).StockDataRegular;
                 }
                 catch
                 {
@@ -407,9 +407,8 @@ namespace IndicatorAnalysis.DataDownloader
                 }
                 if (success)
                 {
-                    // The CSV name comes from the table name, so files whose tables share a name
-                    // overwrite the same CSV.
-                    WriteCSV(dt, targetDirectory);
+                    // The CSV is named after the symbol, which names the XML file too.
+                    WriteCSV(dt, Path.GetFileNameWithoutExtension(fileName), targetDirectory);
                     if (StockDownloadDone != null)
                         StockDownloadDone(this, new EventArgsDataDownloader(string.Empty, DataDownloaderEventType.DoneExportSingleStock));
                 }
@@ -662,15 +661,16 @@ namespace IndicatorAnalysis.DataDownloader
         /// Writes a DataTable - in the format the R/S file is written
         /// </summary>
         /// <param name="dt">The DataTable</param>
+        /// <param name="symbol">The stock symbol, which names the file</param>
         /// <param name="targetDirectory">The directory to write to</param>
-        private void WriteCSV(DataTable dt, string targetDirectory)
+        private void WriteCSV(DataTable dt, string symbol, string targetDirectory)
         {
             // Create directory if not exist
             if(!Directory.Exists(targetDirectory))
                 Directory.CreateDirectory(targetDirectory);
 
-            // The file is named after the lower-cased table name, not the symbol.
-            string filePath = string.Format("{0}\\{1}.csv", targetDirectory, dt.TableName.ToLower());
+            // The file is named after the stock's symbol, so each stock gets its own CSV.
+            string filePath = string.Format("{0}\\{1}.csv", targetDirectory, symbol);
             StreamWriter sw = new StreamWriter(filePath);
             // This will write the same headers as the Text files from the Internet.
             sw.WriteLine("Date,Open,High,Low,Close,Volume,Adj. Close*"); 
