@@ -3,7 +3,10 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using IndicatorAnalysis.DataDownloader;
 using IndicatorAnalysis.IndicatorAnalysisApp;
+using IndicatorAnalysis.IndicatorAnalysisApp.IndicatorInput;
+using IndicatorAnalysis.Indicators;
 using IndicatorAnalysis.IndicatorAnalysisHelper;
 using Xunit;
 
@@ -65,6 +68,55 @@ namespace IndicatorAnalysis.Tests
 			}
 		}
 
+		public static IDataDownloader Downloader
+		{
+			get { return Get<OptionsForm>(Main, "mOptions").DataDownloader; }
+		}
+
+		/// <summary>
+		/// Loads the symbols, selects them in the Stocks tab and presses Render; returns the new
+		/// chart windows.
+		/// </summary>
+		public static StockDisplayForm[] Render(params string[] symbols)
+		{
+			StartPriceServer();
+			Downloader.AddStocksData(symbols);
+			Call(Main, "LoadStocksToMenu");
+			ListBox stocks = Get<ListBox>(Main, "listBoxStocks");
+			for (int i = 0; i < stocks.Items.Count; i++)
+				stocks.SetSelected(i, symbols.Contains(stocks.Items[i].ToString()));
+			Form[] before = Main.MdiChildren;
+			Call(Main, "buttonRenderStocks_Click", null, EventArgs.Empty);
+			return Main.MdiChildren.Except(before).Cast<StockDisplayForm>().ToArray();
+		}
+
+		public static void CloseCharts()
+		{
+			foreach (Form chart in Main.MdiChildren)
+				chart.Close();
+		}
+
+		/// <summary>
+		/// Double-clicks the indicator in the Indicators tab and answers its dialog with OK after
+		/// setting its number of days, or with Cancel when days is 0.
+		/// </summary>
+		public static void AddIndicator(string name, int days)
+		{
+			ListBox indicators = Get<ListBox>(Main, "listBoxIndicators");
+			indicators.SelectedItem = name;
+			Answering("IndicatorInputForm", form =>
+			{
+				if (days == 0)
+				{
+					Get<Button>(form, "buttonCancel").PerformClick();
+					return;
+				}
+				IIndicator indicator = ((IndicatorInputForm)form).Indicator;
+				System.ComponentModel.TypeDescriptor.GetProperties(indicator)["NumOfDays"].SetValue(indicator, days);
+				Get<Button>(form, "buttonOk").PerformClick();
+			}, () => Call(Main, "listBoxIndicators_DoubleClick", null, EventArgs.Empty));
+		}
+
 		public static T Get<T>(object owner, string field)
 		{
 			return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
@@ -83,9 +135,10 @@ namespace IndicatorAnalysis.Tests
 		}
 
 		/// <summary>
-		/// Answers the next modal window whose type name is typeName, once it is shown.
+		/// Runs the action; the modal window whose type name is typeName that it opens is answered
+		/// by answer.
 		/// </summary>
-		public static void Answer(string typeName, Action<Form> answer)
+		public static void Answering(string typeName, Action<Form> answer, Action action)
 		{
 			Timer timer = new Timer();
 			timer.Interval = 50;
@@ -98,6 +151,28 @@ namespace IndicatorAnalysis.Tests
 				answer(form);
 			};
 			timer.Start();
+			try
+			{
+				action();
+			}
+			finally
+			{
+				timer.Stop();
+			}
+		}
+
+		/// <summary>
+		/// Runs the action, answers the message box it shows with result and returns its text.
+		/// </summary>
+		public static string Message(DialogResult result, Action action)
+		{
+			string text = null;
+			Answering("MessageBoxForm", form =>
+			{
+				text = Get<string>(form, "msgbox_text");
+				form.DialogResult = result;
+			}, action);
+			return text;
 		}
 	}
 }

@@ -16,11 +16,6 @@ namespace IndicatorAnalysis.Tests
 			App.StartPriceServer();
 		}
 
-		static IDataDownloader Downloader
-		{
-			get { return App.Get<OptionsForm>(App.Main, "mOptions").DataDownloader; }
-		}
-
 		/// <summary>
 		/// Opens DataDownloader > Load stock data, presses the button on the dialog and returns
 		/// the events it listed.
@@ -28,7 +23,7 @@ namespace IndicatorAnalysis.Tests
 		static string[] LoadStockData(string symbols, string button)
 		{
 			string[] events = null;
-			App.Answer("DownloaderForm", form =>
+			App.Answering("DownloaderForm", form =>
 			{
 				ListBox list = App.Get<ListBox>(form, "listBoxEvents");
 				int shown = list.Items.Count;
@@ -36,8 +31,7 @@ namespace IndicatorAnalysis.Tests
 				App.Get<Button>(form, button).PerformClick();
 				events = list.Items.Cast<string>().Skip(shown).ToArray();
 				App.Get<Button>(form, "buttonClose").PerformClick();
-			});
-			App.Call(App.Main, "getStocksDataToolStripMenuItem_Click", null, EventArgs.Empty);
+			}, () => App.Call(App.Main, "getStocksDataToolStripMenuItem_Click", null, EventArgs.Empty));
 			return events;
 		}
 
@@ -55,8 +49,8 @@ namespace IndicatorAnalysis.Tests
 			Assert.Contains("ACME", StocksTab());
 			Assert.Contains("GLBX", StocksTab());
 			Assert.DoesNotContain("NOPE", StocksTab());
-			Assert.True(File.Exists(Path.Combine(Downloader.XMLDataFilesPath, "ACME.xml")));
-			Assert.True(File.Exists(Path.Combine(Downloader.XMLDataFilesPath, "GLBX.xml")));
+			Assert.True(File.Exists(Path.Combine(App.Downloader.XMLDataFilesPath, "ACME.xml")));
+			Assert.True(File.Exists(Path.Combine(App.Downloader.XMLDataFilesPath, "GLBX.xml")));
 		}
 
 		[Fact]
@@ -64,7 +58,7 @@ namespace IndicatorAnalysis.Tests
 		{
 			string[] events = LoadStockData("", "buttonNewSymbolFile");
 			Assert.Equal(new[] { "DoneNewSymbolFile" }, events);
-			Assert.True(File.Exists(Downloader.SymbolListXMLFileName));
+			Assert.True(File.Exists(App.Downloader.SymbolListXMLFileName));
 
 			events = LoadStockData("", "buttonDownloadSymbolFile");
 			Assert.Equal(new[] { "ACME DoneDownloadSingleStock", "GLBX DoneDownloadSingleStock", "INIT DoneDownloadSingleStock", "DoneDownloadAllStocks" }, events);
@@ -80,10 +74,10 @@ namespace IndicatorAnalysis.Tests
 		[Fact]
 		public void LoadAllLocalDataAfterARestartListsTheSavedStocks()
 		{
-			Downloader.AddStocksData(new[] { "ACME", "INIT" });
+			App.Downloader.AddStocksData(new[] { "ACME", "INIT" });
 			OptionsForm options = App.Get<OptionsForm>(App.Main, "mOptions");
 			IDataDownloader restarted = new YahooDataDownloader();
-			restarted.XMLDataFilesPath = Downloader.XMLDataFilesPath;
+			restarted.XMLDataFilesPath = App.Downloader.XMLDataFilesPath;
 			typeof(OptionsForm).GetField("mDataDownloader", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(options, restarted);
 
 			App.Call(App.Main, "loadallLocalDataToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -95,12 +89,12 @@ namespace IndicatorAnalysis.Tests
 		[Fact]
 		public void ExportWritesOneCsvPerStockNamedAfterItsSymbol()
 		{
-			Downloader.AddStocksData(new[] { "ACME", "GLBX" });
+			App.Downloader.AddStocksData(new[] { "ACME", "GLBX" });
 			string fromMemory = Path.Combine(App.Dir, "ExportMemory");
 			string fromFiles = Path.Combine(App.Dir, "ExportFiles");
 
-			Downloader.ExportAllStocksFromMemory(fromMemory);
-			Downloader.ExportAllStocksFromLocalFiles(fromFiles);
+			App.Downloader.ExportAllStocksFromMemory(fromMemory);
+			App.Downloader.ExportAllStocksFromLocalFiles(fromFiles);
 
 			foreach (string dir in new[] { fromMemory, fromFiles })
 			{
@@ -129,7 +123,7 @@ namespace IndicatorAnalysis.Tests
 		[Fact]
 		public void ASplitIsFoundAndTheEarlierPricesAreAdjusted()
 		{
-			StockData glbx = Downloader.AddStockData("GLBX");
+			StockData glbx = App.Downloader.AddStockData("GLBX");
 
 			Assert.Equal(new[] { new DateTime(2026, 6, 12) }, glbx.SplitDates);
 			DataRowPair before = new DataRowPair(glbx, new DateTime(2026, 6, 12));

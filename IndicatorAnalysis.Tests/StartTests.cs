@@ -17,12 +17,5 @@ namespace IndicatorAnalysis.Tests
 				App.Get<ListBox>(main, "listBoxIndicators").Items.Cast<string>());
 			Assert.Equal("YahooDataDownloader", App.Get<OptionsForm>(main, "mOptions").DataDownloader.Name);
 		}
-
-		[Fact]
-		public void Probe()
-		{
-			App.Answer("MessageBoxForm", f => { Console.WriteLine("MBF " + string.Join(",", f.GetType().GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Select(x => x.Name))); f.DialogResult = DialogResult.Cancel; });
-			Console.WriteLine("RES " + MessageBox.Show("hello", "t", MessageBoxButtons.OKCancel));
-		}
 	}
 }

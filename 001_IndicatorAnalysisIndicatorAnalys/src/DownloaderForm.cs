@@ -60,7 +60,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			this.buttonDownloadSymbolFile.Name = "buttonDownloadSymbolFile";
 			this.buttonDownloadSymbolFile.Size = new System.Drawing.Size(177, 23);
 			this.buttonDownloadSymbolFile.TabIndex = 3;
-			this.buttonDownloadSymbolFile.Text = "Download all &symbols of the file";
+			this.buttonDownloadSymbolFile.Text = "Download all &symbols";
 			this.buttonDownloadSymbolFile.Click += new System.EventHandler(this.buttonDownloadSymbolFile_Click);
 			// 
 			// buttonNewSymbolFile

@@ -178,16 +178,19 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 
         public DataTable ActiveStockDT
         {
-            // Throws if StockData has not been set.
+            // Throws if StockData has not been set. The rows come oldest first, the order in which
+            // the indicators count days back; the downloaded tables hold them newest first.
             get {
+                DataTable table;
                 if (mIsAdjusted)
                 {
-                    return mStockData.StockDataAdjusted;
+                    table = mStockData.StockDataAdjusted;
                 }
                 else
                 {
-                    return mStockData.StockDataRegular;
+                    table = mStockData.StockDataRegular;
                 }
+                return new DataView(table, "", "Date", DataViewRowState.CurrentRows).ToTable();
             }
         }
         /// <summary>
