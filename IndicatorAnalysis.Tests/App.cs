@@ -85,6 +85,8 @@ namespace IndicatorAnalysis.Tests
 			ListBox stocks = Get<ListBox>(Main, "listBoxStocks");
 			for (int i = 0; i < stocks.Items.Count; i++)
 				stocks.SetSelected(i, symbols.Contains(stocks.Items[i].ToString()));
+			Main.FromDate = new DateTime(2026, 6, 1);
+			Main.ToDate = new DateTime(2026, 12, 11);
 			Form[] before = Main.MdiChildren;
 			Call(Main, "buttonRenderStocks_Click", null, EventArgs.Empty);
 			return Main.MdiChildren.Except(before).Cast<StockDisplayForm>().ToArray();

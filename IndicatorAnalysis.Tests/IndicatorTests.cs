@@ -27,6 +27,8 @@ namespace IndicatorAnalysis.Tests
 				panes[0].CurveList.Select(c => c.Label.Text).Where(t => t.EndsWith("days back")).OrderBy(t => t));
 			Assert.Equal(new[] { "Mumentum indicator 5 days back", "Rate Of Change (ROC) 5 days back" },
 				panes.PaneList.Skip(1).Select(p => p.Title.Text).Where(t => t != "Volume").OrderBy(t => t));
+			// Each result stands on a day of its own rows: the newest average is the newest day's.
+			Assert.Equal((double)new XDate(2026, 12, 11), panes[0].CurveList["Regular moving average 5 days back"].Points[panes[0].CurveList["Regular moving average 5 days back"].Points.Count - 1].X);
 			Assert.All(panes.PaneList.Skip(1).Where(p => p.Title.Text != "Volume"), p => Assert.NotEqual(0, p.CurveList[0].Points.Count));
 		}
 

@@ -441,12 +441,13 @@ namespace StockGraphHandler
             StockPointList spl = new StockPointList();
 
             // Rows are walked from last to first, so points are added in reverse table order.
-            // EarliestDate ends as the date of row 0 here, unlike the other charts.
+            // EarliestDate is the date of the last row, as in the other charts.
             for (int i = stockTable.Rows.Count - 1; i >= 0; i--)
             {
                 DataRow row = stockTable.Rows[i];
                 DateTime date = Convert.ToDateTime(row[0]);
-                this.mEarliestDate = date;
+                if (i == stockTable.Rows.Count - 1)
+                    this.mEarliestDate = date;
 
                 if ((date.CompareTo(this.mFromDate.Date) >= 0) && (date.CompareTo(this.mToDate) <= 0))
                 {
