@@ -95,7 +95,10 @@ namespace IndicatorAnalysis.Tests
 		public static void CloseCharts()
 		{
 			foreach (Form chart in Main.MdiChildren)
+			{
 				chart.Close();
+				chart.Dispose();
+			}
 		}
 
 		/// <summary>
