@@ -118,7 +118,7 @@ namespace IndicatorAnalysis.Tests
 		static void Mouse(StockDisplayForm chart, string what, PointF at)
 		{
 			ZedGraphControl control = chart.StockZedGraphControl;
-			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 120);
+			MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, (int)at.X, (int)at.Y, 0);
 			typeof(Control).GetMethod("OnMouse" + what, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
 		}
 
@@ -162,11 +162,9 @@ namespace IndicatorAnalysis.Tests
 			Assert.Empty(pane.GraphObjList.OfType<LineObj>());
 
 			Choose("radioButtonZoomMode");
-			Mouse(chart, "Down", start);
-			Mouse(chart, "Up", start);
-			Assert.Empty(pane.GraphObjList.OfType<LineObj>());
 			double width = pane.XAxis.Scale.Max - pane.XAxis.Scale.Min;
-			Mouse(chart, "Wheel", new PointF(rect.Left + 100, rect.Top + 100));
+			Drag(chart, start, end);
+			Assert.Empty(pane.GraphObjList.OfType<LineObj>());
 			Assert.True(pane.XAxis.Scale.Max - pane.XAxis.Scale.Min < width);
 		}
 	}

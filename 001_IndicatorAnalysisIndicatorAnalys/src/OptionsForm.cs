@@ -101,6 +101,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			// buttonOk
 			// 
 			this.buttonOk.Location = new System.Drawing.Point(124, 258);
+			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.Name = "buttonOk";
 			this.buttonOk.Size = new System.Drawing.Size(75, 23);
 			this.buttonOk.TabIndex = 1;

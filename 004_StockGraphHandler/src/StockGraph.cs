@@ -524,7 +524,7 @@ namespace StockGraphHandler
         private bool mUseDateLimits;
 
         /// <summary>
-        /// Holds the date of the most recently visited row from the last chart built, not a
+        /// Holds the date of the last table row from the last chart built, not a
         /// computed minimum.
         /// </summary>
         private DateTime mEarliestDate;
