@@ -74,6 +74,16 @@ namespace IndicatorAnalysis.Tests
 		}
 
 		/// <summary>
+		/// Gives the main window a new downloader, as after a restart, with its data in the folder.
+		/// </summary>
+		public static void RestartDownloader(string folder)
+		{
+			IDataDownloader restarted = new YahooDataDownloader();
+			restarted.XMLDataFilesPath = folder;
+			typeof(OptionsForm).GetField("mDataDownloader", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Get<OptionsForm>(Main, "mOptions"), restarted);
+		}
+
+		/// <summary>
 		/// Loads the symbols, selects them in the Stocks tab and presses Render; returns the new
 		/// chart windows.
 		/// </summary>

@@ -75,10 +75,7 @@ namespace IndicatorAnalysis.Tests
 		public void LoadAllLocalDataAfterARestartListsTheSavedStocks()
 		{
 			App.Downloader.AddStocksData(new[] { "ACME", "INIT" });
-			OptionsForm options = App.Get<OptionsForm>(App.Main, "mOptions");
-			IDataDownloader restarted = new YahooDataDownloader();
-			restarted.XMLDataFilesPath = App.Downloader.XMLDataFilesPath;
-			typeof(OptionsForm).GetField("mDataDownloader", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(options, restarted);
+			App.RestartDownloader(App.Downloader.XMLDataFilesPath);
 
 			App.Call(App.Main, "loadallLocalDataToolStripMenuItem_Click", null, EventArgs.Empty);
 
@@ -142,6 +139,24 @@ namespace IndicatorAnalysis.Tests
 				Regular = stock.StockDataRegular.Rows.Cast<System.Data.DataRow>().Single(r => (DateTime)r[0] == date);
 				Adjusted = stock.StockDataAdjusted.Rows.Cast<System.Data.DataRow>().Single(r => (DateTime)r[0] == date);
 			}
+		}
+
+		[Fact]
+		public void TheDateRangeIsAskedForAndAWiderOneIsDownloadedAgain()
+		{
+			YahooDataDownloader downloader = new YahooDataDownloader();
+			downloader.XMLDataFilesPath = Path.Combine(App.Dir, "Range");
+			downloader.FromDate = new DateTime(2026, 11, 2);
+			downloader.ToDate = new DateTime(2026, 11, 30);
+			StockData november = downloader.AddStockData("INIT");
+			Assert.Equal(new DateTime(2026, 11, 2), november.FirstDate);
+			Assert.Equal(new DateTime(2026, 11, 30), november.LastDate);
+			Assert.Equal(21, november.StockDataRegular.Rows.Count);
+
+			downloader.FromDate = new DateTime(2026, 10, 1);
+			StockData wider = downloader.AddStockData("INIT");
+			Assert.Equal(new DateTime(2026, 10, 1), wider.FirstDate);
+			Assert.Equal(new DateTime(2026, 10, 1), new StockData(Path.Combine(downloader.XMLDataFilesPath, "INIT.xml")).FirstDate);
 		}
 
 		[Fact]

@@ -90,11 +90,13 @@ namespace IndicatorAnalysis.Tests
 		public void AStockWhoseDataIsGoneGivesTheErrorQuestion()
 		{
 			App.CloseCharts();
+			App.RestartDownloader(Path.Combine(App.Dir, "Gone"));
 			App.Render("INIT");
 			string file = Path.Combine(App.Dir, "gone.xml");
 			App.Call(App.Main, "SaveSettings", file);
 			App.CloseCharts();
 			File.WriteAllText(file, File.ReadAllText(file).Replace(">INIT<", ">GONE<"));
+			App.RestartDownloader(Path.Combine(App.Dir, "Gone"));
 			typeof(formMainForm).GetField("mFullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(App.Main, file);
 
 			Assert.Equal("Error recreating stock GONE", App.Message(DialogResult.Ignore, () => App.Call(App.Main, "openSavedProject")));

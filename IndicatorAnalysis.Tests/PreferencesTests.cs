@@ -41,6 +41,7 @@ namespace IndicatorAnalysis.Tests
 				App.Get<CheckBox>(form, "checkBoxWarnMultipleRender").Checked = false;
 				App.Get<RadioButton>(form, "radioButtonNewFile").Checked = true;
 			}, "buttonOk");
+			Assert.True(App.Main.Enabled);
 			Assert.True(File.Exists(AppConsts.SettingsFileName));
 
 			OptionsForm next = new OptionsForm();
