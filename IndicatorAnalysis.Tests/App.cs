@@ -51,7 +51,18 @@ namespace IndicatorAnalysis.Tests
 			mServer = System.Diagnostics.Process.Start("python3", string.Format("\"{0}\" {1}", Path.Combine(Bin, "..", "stubs", "price_server.py"), port));
 			AppDomain.CurrentDomain.DomainUnload += delegate { mServer.Kill(); };
 			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
-			System.Threading.Thread.Sleep(1000);
+			for (int wait = 0; wait < 100; wait++)
+			{
+				try
+				{
+					new System.Net.Sockets.TcpClient("127.0.0.1", port).Close();
+					return;
+				}
+				catch (System.Net.Sockets.SocketException)
+				{
+					System.Threading.Thread.Sleep(100);
+				}
+			}
 		}
 		static System.Diagnostics.Process mServer;
 
