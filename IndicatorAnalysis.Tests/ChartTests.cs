@@ -34,7 +34,7 @@ namespace IndicatorAnalysis.Tests
 			Assert.IsType<ErrorBarItem>(hiLow.StockZedGraphControl.GraphPane.CurveList["Price Range"]);
 			Assert.IsType<JapaneseCandleStickItem>(candles.StockZedGraphControl.GraphPane.CurveList["trades"]);
 			Assert.IsType<LineItem>(line.StockZedGraphControl.GraphPane.CurveList["Stock close price"]);
-			Assert.Equal(1, hiLow.StockZedGraphControl.MasterPane.PaneList.Count);
+			Assert.Single(hiLow.StockZedGraphControl.MasterPane.PaneList);
 			Assert.NotNull(candles.StockZedGraphControl.MasterPane.PaneList["Volume"]);
 			IPointList points = hiLow.StockZedGraphControl.GraphPane.CurveList["Price Range"].Points;
 			Assert.Equal((double)new XDate(2026, 12, 11), points[0].X);

@@ -100,7 +100,7 @@ namespace IndicatorAnalysis.Tests
 			typeof(formMainForm).GetField("mFullPath", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(App.Main, file);
 
 			Assert.Equal("Error recreating stock GONE", App.Message(DialogResult.Ignore, () => App.Call(App.Main, "openSavedProject")));
-			Assert.Empty(App.Main.MdiChildren.Where(c => c.Visible));
+			Assert.DoesNotContain(App.Main.MdiChildren, c => c.Visible);
 		}
 
 		static DataTable Prices()
