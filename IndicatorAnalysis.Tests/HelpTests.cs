@@ -94,7 +94,7 @@ namespace IndicatorAnalysis.Tests
 				text = App.Get<Label>(form, "labelName").Text + " " + App.Get<Label>(form, "labelVersion").Text;
 				App.Get<Button>(form, "buttonOk").PerformClick();
 			}, () => App.Call(App.Main, "aboutToolStripMenuItem_Click", null, EventArgs.Empty));
-			Assert.StartsWith("Indicator Analysis Version 1.0.0", text);
+			Assert.Equal("Indicator Analysis Version 1.0.0", text);
 		}
 	}
 }
