@@ -80,9 +80,9 @@ namespace IndicatorAnalysis.Tests
 			Assert.Equal(DateTime.Today.AddMonths(-6), App.Main.FromDate);
 
 			App.CloseCharts();
-			App.Main.CandlesChart = true;
+			App.Get<Button>(App.Main, "btnLineColor").BackColor = Color.Red;
 			App.Call(App.Main, "btnApply_Click", null, EventArgs.Empty);
-			Assert.Equal(GraphType.Candles, App.Render("GLBX")[0].StockGraphType);
+			Assert.Equal(Color.Red, App.Render("GLBX")[0].LineDrawColor);
 		}
 
 		[Fact]
@@ -92,8 +92,6 @@ namespace IndicatorAnalysis.Tests
 			App.Main.CandlesChart = true;
 			App.Main.UseTradeVolume = false;
 			StockDisplayForm chart = App.Render("ACME")[0];
-			App.Main.ToDate = new DateTime(2026, 9, 1);
-			App.Call(App.Main, "btnApply_Click", null, EventArgs.Empty);
 			chart.UpToDate = new DateTime(2026, 9, 1);
 
 			Choose("mRadioButtonMonth");
@@ -113,6 +111,12 @@ namespace IndicatorAnalysis.Tests
 			Choose("mRadioButtonMonth");
 			App.Call(App.Main, "mButtonPrev_Click", null, EventArgs.Empty);
 			Assert.Equal(new DateTime(2026, 2, 1), chart.CurrDate);
+
+			// Next stops once the window reaches today.
+			chart.UpToDate = DateTime.Today;
+			App.Call(App.Main, "mButtonNext_Click", null, EventArgs.Empty);
+			Assert.Equal(new DateTime(2026, 2, 1), chart.CurrDate);
+			Assert.Equal(DateTime.Today, chart.UpToDate);
 		}
 
 		static void Mouse(StockDisplayForm chart, string what, PointF at)

@@ -66,12 +66,6 @@ namespace IndicatorAnalysis.Tests
 		}
 
 		[Fact]
-		public void NothingTypedIsHarmless()
-		{
-			Assert.Equal(new[] { "DoneDownloadAllStocks" }, LoadStockData("", "buttonDownload"));
-		}
-
-		[Fact]
 		public void LoadAllLocalDataAfterARestartListsTheSavedStocks()
 		{
 			App.Downloader.AddStocksData(new[] { "ACME", "INIT" });

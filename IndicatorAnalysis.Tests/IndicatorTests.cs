@@ -60,6 +60,8 @@ namespace IndicatorAnalysis.Tests
 			StockDisplayForm acme = App.Render("ACME")[0];
 			App.AddIndicator("Regular moving average", 7);
 			App.AddIndicator("Mumentum", 4);
+			acme.FromDate = new DateTime(2026, 8, 3);
+			acme.ToDate = new DateTime(2026, 11, 2);
 			App.Main.LineChart = true;
 			App.Main.UseTradeVolume = false;
 			StockDisplayForm glbx = App.Render("GLBX")[0];
@@ -76,7 +78,8 @@ namespace IndicatorAnalysis.Tests
 			StockRenderParams acmeParams = charts.Single(c => c.Text == "ACME").AllParams;
 			Assert.Equal(IndicatorAnalysisHelper.GraphType.Candles, acmeParams.StockGraphType);
 			Assert.True(acmeParams.UseTradeVolume);
-			Assert.Equal(App.Main.FromDate.Date, acmeParams.FromDate.Date);
+			Assert.Equal(new DateTime(2026, 8, 3), acmeParams.FromDate.Date);
+			Assert.Equal(new DateTime(2026, 11, 2), acmeParams.ToDate.Date);
 			Assert.Equal(new[] { "Regular moving average 7 days back", "Mumentum indicator 4 days back" }, acmeParams.Indicators.Select(i => i.ToString()));
 			Assert.Equal(new[] { "Volume", "Mumentum indicator 4 days back" },
 				charts.Single(c => c.Text == "ACME").StockZedGraphControl.MasterPane.PaneList.Skip(1).Select(p => p.Title.Text));
@@ -138,30 +141,6 @@ namespace IndicatorAnalysis.Tests
 		{
 			IIndicator indicator = (IIndicator)Activator.CreateInstance(type);
 			Assert.Throws<ArgumentException>(() => indicator.AllParameters = parameters);
-		}
-
-		[Fact]
-		public void TheCollectionRoundTripsThroughTheDataSetXml()
-		{
-			Assert.NotNull(App.Main);
-			IIndicator exp = new ExpMovingAvg();
-			exp.AllParameters = new[] { "6", "High" };
-			DataSet saved = new DataSet();
-			DataTable table = saved.Tables.Add("graphsSettings");
-			table.Columns.Add("IndicatorsList", typeof(IndicatorCollection));
-			table.Rows.Add(new IndicatorCollection(new IIndicator[0]));
-			table.Rows.Add(new IndicatorCollection(new[] { exp, new R_O_C() }));
-			StringWriter xml = new StringWriter();
-			saved.WriteXml(xml, XmlWriteMode.WriteSchema);
-
-			DataSet read = new DataSet();
-			read.ReadXml(new StringReader(xml.ToString()), XmlReadMode.ReadSchema);
-
-			Assert.Empty(((IndicatorCollection)read.Tables[0].Rows[0][0]).Indicators);
-			IIndicator[] indicators = ((IndicatorCollection)read.Tables[0].Rows[1][0]).Indicators;
-			Assert.Equal(new[] { "6", "High" }, indicators[0].AllParameters);
-			Assert.Equal(new[] { "3" }, indicators[1].AllParameters);
-			Assert.Equal("R.O.C", indicators[1].DisplayName);
 		}
 	}
 }

@@ -55,7 +55,7 @@ namespace IndicatorAnalysis.Tests
 		}
 
 		[Fact]
-		public void ApplyKeepsTheAutoUpdateOfTheToDateAndCancelKeepsTheOldValues()
+		public void AutoUpdateMakesAnOlderToDateTodayAndCancelKeepsTheOldValues()
 		{
 			OptionsForm options = new OptionsForm();
 			string path = options.DataDownloaderXMLDataFilesPath;
@@ -68,6 +68,7 @@ namespace IndicatorAnalysis.Tests
 			Assert.Equal(path, options.DataDownloaderXMLDataFilesPath);
 			Assert.Equal(path, options.DataDownloader.XMLDataFilesPath);
 
+			File.WriteAllText(AppConsts.SettingsFileName, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(AppConsts.SettingsFileName), "<ToDate>[^<]*</ToDate>", "<ToDate>2026-11-02T00:00:00</ToDate>"));
 			OptionsForm next = new OptionsForm();
 			Assert.Equal(DateTime.Today, next.DataDownloaderToDate);
 			Assert.Equal(path, next.DataDownloaderXMLDataFilesPath);
