@@ -35,7 +35,9 @@ namespace IndicatorAnalysis.Tests
 			Assert.IsType<JapaneseCandleStickItem>(candles.StockZedGraphControl.GraphPane.CurveList["trades"]);
 			Assert.IsType<LineItem>(line.StockZedGraphControl.GraphPane.CurveList["Stock close price"]);
 			Assert.Single(hiLow.StockZedGraphControl.MasterPane.PaneList);
-			Assert.NotNull(candles.StockZedGraphControl.MasterPane.PaneList["Volume"]);
+			GraphPane volume = candles.StockZedGraphControl.MasterPane.PaneList["Volume"];
+			// The visible Trade volume axis holds the bars, in millions.
+			Assert.InRange(((PointPairList)volume.CurveList["Stock volume"].Points).Max(p => p.Y), volume.YAxis.Scale.Min, volume.YAxis.Scale.Max);
 			IPointList points = hiLow.StockZedGraphControl.GraphPane.CurveList["Price Range"].Points;
 			Assert.Equal((double)new XDate(2026, 12, 11), points[0].X);
 			Assert.Equal((double)new XDate(2026, 6, 1), points[points.Count - 1].X);
@@ -90,7 +92,7 @@ namespace IndicatorAnalysis.Tests
 		{
 			App.CloseCharts();
 			App.Main.CandlesChart = true;
-			App.Main.UseTradeVolume = false;
+			App.Main.UseTradeVolume = true;
 			StockDisplayForm chart = App.Render("ACME")[0];
 			chart.UpToDate = new DateTime(2026, 9, 1);
 
@@ -101,6 +103,9 @@ namespace IndicatorAnalysis.Tests
 			IPointList points = chart.StockZedGraphControl.GraphPane.CurveList["trades"].Points;
 			Assert.Equal((double)new XDate(2026, 9, 1), points[0].X);
 			Assert.Equal((double)new XDate(2026, 10, 1), points[points.Count - 1].X);
+			IPointList volume = chart.StockZedGraphControl.MasterPane.PaneList["Volume"].CurveList["Stock volume"].Points;
+			Assert.Equal((double)new XDate(2026, 10, 1), volume[0].X);
+			Assert.Equal((double)new XDate(2026, 9, 1), volume[volume.Count - 1].X);
 
 			Choose("mRadioButton6Month");
 			App.Call(App.Main, "mButtonPrev_Click", null, EventArgs.Empty);

@@ -98,6 +98,27 @@ namespace IndicatorAnalysis.Tests
 		}
 
 		[Fact]
+		public void PricesKeepTheirDecimalPointInACommaLocale()
+		{
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				YahooDataDownloader downloader = new YahooDataDownloader();
+				downloader.XMLDataFilesPath = Path.Combine(App.Dir, "Comma");
+				downloader.ToDate = new DateTime(2026, 12, 11);
+				Assert.Equal(39.16, (double)downloader.AddStockData("ACME").StockDataRegular.Rows[0][4]);
+				string export = Path.Combine(App.Dir, "CommaExport");
+				downloader.ExportAllStocksFromMemory(export);
+				Assert.EndsWith(",39.6,39.84,38.93,39.16,1222870,39.16", File.ReadAllLines(Path.Combine(export, "ACME.csv"))[1]);
+			}
+			finally
+			{
+				System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			}
+		}
+
+		[Fact]
 		public void WeekendDatesMoveToTheNearestWeekday()
 		{
 			YahooDataDownloader downloader = new YahooDataDownloader();

@@ -33,15 +33,26 @@ namespace IndicatorAnalysis.Tests
 		}
 
 		[Fact]
-		public void CancelAddsNothing()
+		public void CancelOrNoSelectionAddsNothing()
 		{
 			App.CloseCharts();
 			StockDisplayForm chart = App.Render("ACME")[0];
 			int curves = chart.StockZedGraphControl.GraphPane.CurveList.Count;
 			App.AddIndicator("R.O.C", 0);
 			App.AddIndicator("Regular moving average", 0);
+			App.Get<ListBox>(App.Main, "listBoxIndicators").ClearSelected();
+			App.Call(App.Main, "listBoxIndicators_DoubleClick", null, EventArgs.Empty);
 			Assert.Equal(curves, chart.StockZedGraphControl.GraphPane.CurveList.Count);
 			Assert.Empty(chart.AllParams.Indicators);
+		}
+
+		[Fact]
+		public void AnAverageOfMoreDaysThanTheStockHasDrawsNoPoints()
+		{
+			App.CloseCharts();
+			StockDisplayForm chart = App.Render("ACME")[0];
+			App.AddIndicator("Exponential moving average", 300);
+			Assert.Equal(0, chart.StockZedGraphControl.GraphPane.CurveList["exponential moving average 300 days back"].Points.Count);
 		}
 
 		[Fact]
@@ -120,7 +131,7 @@ namespace IndicatorAnalysis.Tests
 		[Theory]
 		[InlineData(typeof(RegMovingAvg), 3, 2.0, 8.0)]
 		[InlineData(typeof(ExpMovingAvg), 3, 3.0, 9.0)]
-		[InlineData(typeof(CalcMovingAvg), 9, 9.0 + 1 / 3.0, 4.0 + 1 / 3.0)]
+		[InlineData(typeof(CalcMovingAvg), 9, 9.0 + 1 / 3.0, 2.0 + 1 / 3.0)]
 		[InlineData(typeof(Mumentum), 3, 3.0, 3.0)]
 		[InlineData(typeof(R_O_C), 3, 400.0, 10.0 / 7 * 100)]
 		public void IndicatorsGiveTheirKnownResults(Type type, int firstDay, double first, double last)

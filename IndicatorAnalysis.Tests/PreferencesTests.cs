@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using IndicatorAnalysis.DataDownloader;
 using IndicatorAnalysis.IndicatorAnalysisApp;
@@ -81,17 +80,20 @@ namespace IndicatorAnalysis.Tests
 			Preferences(new OptionsForm(), form =>
 			{
 				App.Get<CheckBox>(form, "checkBoxKeepLog").Checked = true;
+				App.Get<RadioButton>(form, "radioButtonAppend").Checked = true;
 				App.Get<TextBox>(form, "textBoxLogFileName").Text = log;
 			}, "buttonOk");
-			new OptionsForm();
+			Assert.True(new OptionsForm().GeneralUseLogFile);
 			App.StartPriceServer();
 			IDataDownloader downloader = new YahooDataDownloader();
 			downloader.XMLDataFilesPath = Path.Combine(App.Dir, "LogData");
 			downloader.AddStockData("INIT");
 
 			App.Call(App.Main, "IndicatorAnalysisMainForm_FormClosing", null, null);
-			// The program has ended its log; the tests go on without one.
-			typeof(Logger).GetField("mLogger", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+			// The program has ended its log: logging or closing again does nothing, and the tests
+			// go on without one.
+			Logger.AddToLog("after the end");
+			Logger.Close();
 
 			string text = File.ReadAllText(log);
 			Assert.Contains("Successfully downloaded: symbol=INIT", text);

@@ -17,5 +17,11 @@ namespace IndicatorAnalysis.Tests
 				App.Get<ListBox>(main, "listBoxIndicators").Items.Cast<string>());
 			Assert.Equal("YahooDataDownloader", App.Get<OptionsForm>(main, "mOptions").DataDownloader.Name);
 		}
+
+		[Fact]
+		public void AnInterfaceIsNoPlugin()
+		{
+			Assert.Null(AppHelper.GetAvailableDLLs(new[] { typeof(IndicatorAnalysis.Indicators.IIndicator).Assembly.Location }, typeof(IndicatorAnalysis.Indicators.IIndicator)));
+		}
 	}
 }

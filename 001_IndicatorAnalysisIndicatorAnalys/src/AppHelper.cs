@@ -37,8 +37,9 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 
                 foreach (Type type in availableTypes)
                 {
-                    // Find out if this Type can be assigned to the requested interface
-                    if (interfaceType.IsAssignableFrom(type))
+                    // Find out if this Type can be assigned to the requested interface; interfaces and
+                    // abstract classes cannot be created, so they are no plug-ins
+                    if (interfaceType.IsAssignableFrom(type) && !type.IsAbstract)
                     {
                         // Each IIndicator type is created once here to read its DisplayName, so it
                         // needs a public parameterless constructor.

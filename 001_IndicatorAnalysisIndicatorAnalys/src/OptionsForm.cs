@@ -889,7 +889,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			{
 				groupBoxLogOptions.Enabled = true;
 				mGeneralAppendToLogFile = radioButtonAppend.Checked;
-				mGeneralUseLogFile = radioButtonNewFile.Checked;
+				mGeneralUseLogFile = checkBoxKeepLog.Checked;
 				mGeneralLogFileName = textBoxLogFileName.Text;
 			}
 			else

@@ -415,6 +415,8 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                 line.IsClippedToChartRect = true;
                 line.Line.Width = 2.0F;
                 this.Graph.GraphObjList.Add(line);
+                // Reset, so a release whose press fell outside the chart adds no copy of this line.
+                this.mEndPoint = this.mStartPoint;
 
             }
             this.zedGraphControl.Refresh();
@@ -652,8 +654,8 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 
             GraphPane volumeGraph = this.zedGraphControl.MasterPane.PaneList["Volume"]; 
             bool shouldShowVolume = mUseTradeVolume;
-            // An existing Volume pane is removed when volume is off, and not redrawn when it is
-            // on, since it is already there.
+            // An existing Volume pane is removed when volume is off; when it is on, its bars are
+            // drawn again in place for the current stock and dates.
             if (volumeGraph != null && !mUseTradeVolume)
             {                
                 this.zedGraphControl.MasterPane.PaneList.Remove(volumeGraph);
@@ -662,6 +664,8 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
             if(volumeGraph != null && mUseTradeVolume)
             {
                 shouldShowVolume = false;
+                volumeGraph.CurveList.Clear();
+                this.mMainGraph.CreateTradeVolumeChart(corrDataTable, volumeGraph);
             }
             this.mMainGraph.RenderStock(corrDataTable, mGraphType, shouldShowVolume);
             // Indicators are recomputed after the price curves so overlays sit on the new date
@@ -741,7 +745,6 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
             // Axes on every pane go back to auto scale, so they fit the newly added data.
             for (int i = 0; i < this.zedGraphControl.MasterPane.PaneList.Count; i++)
             {
-                // A new Graphics object is created per pane and never disposed.
                 Graphics g = this.zedGraphControl.CreateGraphics();
                 this.zedGraphControl.MasterPane[i].XAxis.ResetAutoScale(this.zedGraphControl.MasterPane[i], g);
                 foreach (YAxis yAxis in this.zedGraphControl.MasterPane[i].YAxisList)
@@ -752,6 +755,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
                 {
                     y2Axis.ResetAutoScale(this.zedGraphControl.MasterPane[i], g);
                 }
+                g.Dispose();
             }
             if (ind.IsDrawnOnGraph)
             {
@@ -808,11 +812,11 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
         /// </summary>
         public void zoomNext(ZoomProportion zoomType)
         {
-            IsSystemZoomControled = true;
             if (this.upToDate.Date >= DateTime.Today)
             {
                 return;
             }
+            IsSystemZoomControled = true;
             this.currDate = this.upToDate;
             switch (zoomType)
             {

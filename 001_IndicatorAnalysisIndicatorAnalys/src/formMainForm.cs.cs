@@ -457,7 +457,7 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 				rw["MdiLocationX"] = c.Location.X;
 				rw["MdiLocationY"] = c.Location.Y;
 
-				rw["MdiWidth"] = c.StockZedGraphControl.ClientSize.Width;
+				rw["MdiWidth"] = c.Width;
 				rw["GraphType"] = gp.StockGraphType;
 				rw["IsVolumeTradeOn"] = gp.UseTradeVolume;
 				rw["FromDate"] = gp.FromDate;
@@ -860,6 +860,8 @@ namespace IndicatorAnalysis.IndicatorAnalysisApp
 			// Sorted only changes the display order. The lookup goes by name, so it still finds
 			// the right type.
 			string selectedIndicator = (string)listBoxIndicators.SelectedItem;
+			if (selectedIndicator == null)
+				return;
 			((StockDisplayForm)this.ActiveMdiChild).AddIndicator((Type)AppHelper.IndicatorName2Type[selectedIndicator]);
 		}
 

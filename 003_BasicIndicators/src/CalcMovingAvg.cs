@@ -108,7 +108,7 @@ namespace BasicIndicators
                 sumOfNumbers += i;
 
             // crreate the moving average for all the relevant days
-            for (i = data.Rows.Count - 1; i > numOfD; i--)
+            for (i = data.Rows.Count - 1; i >= numOfD - 1; i--)
             {
                 // calculate the sum of relevants days
                 sum = 0;

@@ -108,6 +108,10 @@ namespace BasicIndicators
 			dt.Columns.Add("Date", typeof(DateTime));
 			dt.Columns.Add("Average", typeof(double));
 
+			// Fewer rows than days give no result, as with the other indicators.
+			if (data.Rows.Count < numOfD)
+				return dt;
+
 			// calculating the first day that we can use
 			for (i= 0; i < numOfD; i++)
 				sum += (double)data.Rows[i][colToUse];

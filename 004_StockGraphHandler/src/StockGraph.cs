@@ -250,7 +250,8 @@ namespace StockGraphHandler
 
             myPane.YAxis.Scale.FontSpec.FontColor = Color.Red;
 
-            // The later assignment wins, so both ends of this axis stay on auto scale.
+            // The later assignment wins, so both ends of this axis are scaled to the data; the
+            // headroom added at the end then fixes the maximum.
             myPane.YAxis.Scale.MaxAuto = false;
             myPane.YAxis.Scale.MinAuto = true;
             myPane.YAxis.Scale.MaxAuto = true;
@@ -258,13 +259,8 @@ namespace StockGraphHandler
             BarItem bar = myPane.AddBar("Stock volume", list, Color.RosyBrown);
             myPane.BarSettings.ClusterScaleWidth = 0.5;
 
-            // The bars scale against the Y2 axis, so the red Y axis settings above do not size
-            // them.
-            bar.IsY2Axis = true;
-
-            // Adds one major step of headroom above the current maximum, e.g. max 40 with step 10
-            // becomes 50.
-            myPane.YAxis.Scale.Max += myPane.YAxis.Scale.MajorStep;
+            // The bars scale against the visible red Y axis set up above.
+            bar.IsY2Axis = false;
 
             // adjust min space to fit number width
             myPane.YAxis.MinSpace = 60;
@@ -276,6 +272,10 @@ namespace StockGraphHandler
 
             // Tell ZedGraph to refigure the axes since the data have changed
             mStockGraph.AxisChange();
+
+            // Adds one major step of headroom above the data's maximum, e.g. max 40 with step 10
+            // becomes 50.
+            myPane.YAxis.Scale.Max += myPane.YAxis.Scale.MajorStep;
         }
 
 
@@ -348,7 +348,8 @@ namespace StockGraphHandler
             aux1.Line.IsSmooth = true;
             aux1.Line.Width = 3.0f;
 
-            myPane.AxisChange(this.mStockGraph.CreateGraphics());
+            using (Graphics graph = this.mStockGraph.CreateGraphics())
+                myPane.AxisChange(graph);
         }
 
         // remove indicator

@@ -3,6 +3,7 @@ using System.Net;
 using System.Data;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 using IndicatorAnalysisHelper;
 using IndicatorAnalysis.IndicatorAnalysisHelper;
 
@@ -320,8 +321,9 @@ namespace IndicatorAnalysis.DataDownloader
             {   
                 // Split the contents of the text file
                 row = value.Split('|');
-                // Remove unvalid symbols - that contains a white space
-                if (row[0].IndexOf(' ') < 0)
+                // Remove unvalid symbols - that contains a white space - and lines without the
+                // description field
+                if (row.Length > 2 && row[0].IndexOf(' ') < 0)
                 {
                     // If all is ok - put the data into the dataSet
                     dataRow = dT.NewRow();
@@ -614,12 +616,13 @@ namespace IndicatorAnalysis.DataDownloader
 
                 dataRow = stockTable.NewRow();            
                 date = DateTime.Parse(row[0]);
-                dOpen = double.Parse(row[1]);
-                dHigh = double.Parse(row[2]);
-                dLow = double.Parse(row[3]);
-                dClose = double.Parse(row[4]);
+                // The prices are written with a decimal point, whatever the local culture.
+                dOpen = double.Parse(row[1], CultureInfo.InvariantCulture);
+                dHigh = double.Parse(row[2], CultureInfo.InvariantCulture);
+                dLow = double.Parse(row[3], CultureInfo.InvariantCulture);
+                dClose = double.Parse(row[4], CultureInfo.InvariantCulture);
                 lVolume = Int64.Parse(row[5]);
-                double dAdjClose = double.Parse(row[6]);
+                double dAdjClose = double.Parse(row[6], CultureInfo.InvariantCulture);
 
                 dataRow[0] = date;
                 dataRow[1] = dOpen;
@@ -677,10 +680,9 @@ namespace IndicatorAnalysis.DataDownloader
             DataRowCollection rows = dt.Rows;
             foreach (DataRow r in rows)
             {
-                sw.WriteLine(string.Format("{0},{1},{2},{3},{4},{5},{6}",
+                sw.WriteLine(string.Format(CultureInfo.InvariantCulture, "{0},{1},{2},{3},{4},{5},{6}",
                     ((DateTime)r[0]).ToShortDateString(),
-                    r[1].ToString(), r[2].ToString(), r[3].ToString(), r[4].ToString(),
-                    r[5].ToString(), r[6].ToString()));
+                    r[1], r[2], r[3], r[4], r[5], r[6]));
              }
             sw.Close();
         }

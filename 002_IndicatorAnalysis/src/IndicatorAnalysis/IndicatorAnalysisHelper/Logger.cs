@@ -109,10 +109,11 @@ namespace IndicatorAnalysis.IndicatorAnalysisHelper
 		/// </summary>
 		public static void Close()
 		{
-			// Safe to call before InitLogger; it does nothing when no logger exists.
+			// Safe to call before InitLogger or again; it does nothing when no logger exists.
 			if (mLogger != null)
 			{
 				mLogger.close();
+				mLogger = null;
 			}
 		}
 	}
